@@ -1,0 +1,21 @@
+using UnityEngine;
+
+public class Tanitimobjeler : MonoBehaviour
+{
+    Vector2 kameraebat;
+    GameObject Scoreobje, Levelobje, Ustcizgi;
+    void Start()
+    {
+        kameraebat = new Vector2(Screen.width, Screen.height); // Ekran Uzunlugu Ve Genisligi
+        kameraebat = Camera.main.ScreenToWorldPoint(kameraebat); // World Uzunlugu Ve Genisligine Ceviriliyor
+
+        Scoreobje = GameObject.FindGameObjectWithTag("Score");
+        Levelobje = GameObject.FindGameObjectWithTag("Level");
+        Ustcizgi = GameObject.FindGameObjectWithTag("Ustcizgi");
+
+        Scoreobje.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width * 0.02f, Screen.height * 0.97f, 6f));
+        Levelobje.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width * 0.98f, Screen.height * 0.97f, 6f));
+        Ustcizgi.transform.localScale = new Vector3(kameraebat.x / 3f, 0.05f, 1f);
+        Ustcizgi.transform.position = Camera.main.ScreenToWorldPoint(new Vector3(Screen.width / 2, Screen.height * 0.942f, 6f));
+    }
+}
