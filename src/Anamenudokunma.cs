@@ -34,6 +34,7 @@ public class Anamenudokunma : MonoBehaviour
             RaycastHit2D hit = Physics2D.Raycast(mousePos, Vector2.zero);
             if (hit.collider != null && Butondokunmailk.name == "Play" && hit.collider.gameObject.name == "Play")
                 {
+                Level = PlayerPrefs.GetInt("Level", 1);
                 if (Level == 1)
                 {
 

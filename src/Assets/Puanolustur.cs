@@ -42,7 +42,7 @@ public class Puanolustur : MonoBehaviour {
         {
             case 1:
                 GameObject puanurettutampatlama = Instantiate(Puan, cisimpuanlarikonum, Quaternion.identity);
-                puanurettutampatlama.transform.GetComponent<TextMesh>().text = level.ToString();
+                puanurettutampatlama.transform.GetComponent<TextMesh>().text = "+" + level.ToString();
                 puanurettutampatlama.transform.GetComponent<Puanefekt>().renksec = gelenrenk;
                 Scoreguncelleme(level);
                 ilkpatlamazamani = Time.time;
