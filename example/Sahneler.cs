@@ -254,9 +254,9 @@ public static class Sahneler
     static GameObject Dairenokta(string etiket, string merkez)
     {
         GameObject daire = Obje(etiket, etiket, 0, 0);
-        daire.AddComponent<CircleCollider2D>().radius = 0.12f;
-        daire.AddComponent<CircleCollider2D>().radius = 0.12f;
+        daire.AddComponent<CircleCollider2D>().radius = 0.11f;
         daire.GetComponent<CircleCollider2D>().isTrigger = true;
+        daire.AddComponent<CircleCollider2D>().radius = 0.12f;
         daire.AddComponent<Dairenoktadonder>();
         daire.AddComponent<Dairenoktagiris>();
         GameObject orta = Obje("Merkez", merkez, 0, 0, daire.transform);

@@ -69,6 +69,7 @@ public class IsTestleri : Oyun
         Baslat(5, true);
         Assert.Equal("SCORE: 40", Yazi("Score"));
         Assert.Equal("LEVEL: 5", Yazi("Level"));
+        Assert.True(Bul("Score").transform.position.y > 4.5f);
         Assert.Equal(4.455f, Bul("wallust").transform.position.y, 2);
         Assert.Equal(3, Cisimler.Length);
         Assert.All(Cisimler, c => Assert.StartsWith("Donencubuk", c.tag));
@@ -93,6 +94,8 @@ public class IsTestleri : Oyun
         Assert.Equal(beyazlar.Length, GameObject.FindGameObjectsWithTag("Topbeyaz").Length);
         Bas(2.6f, 0.2f);
         Assert.NotEmpty(GameObject.FindGameObjectsWithTag("Topkirmizi"));
+        Komut("wait 3");
+        Assert.Equal(0, GameObject.FindGameObjectWithTag("Tophepsi").transform.childCount);
     }
 
     [Fact]
@@ -187,9 +190,8 @@ public class IsTestleri : Oyun
     public void Is13_ClearingEveryObjectWinsTheLevel()
     {
         Baslat(1, true);
-        while (Cisimler.Length > 0)
+        for (GameObject nokta = Ilkcisim(); nokta != null; nokta = Ilkcisim())
         {
-            GameObject nokta = Ilkcisim();
             Temizle(nokta, Beyaz(nokta));
         }
         Komut("wait 1.5");
@@ -213,7 +215,7 @@ public class IsTestleri : Oyun
         PlayerPrefs.SetInt("Scoretut", 9);
         PlayerPrefs.SetInt("Highscore", 100);
         Baslat(1, true);
-        while (Bul("Restart") == null)
+        for (int i = 0; i < 60 && Bul("Restart") == null; i++)
         {
             Komut("wait 1");
         }
@@ -222,6 +224,8 @@ public class IsTestleri : Oyun
         Assert.Contains("ad: interstitial shown", yazilan);
         Assert.DoesNotContain("reported", yazilan);
         Assert.NotNull(Bul("Gameover"));
+        Assert.NotNull(Bul("Restart"));
+        Assert.Null(Bul("New"));
         Assert.Equal(0, PlayerPrefs.GetInt("Scoretut"));
         Assert.Null(GameObject.FindGameObjectWithTag("Tophepsi"));
         Assert.Null(Bul("Gamecontrol").GetComponent<Topolustur>());
@@ -235,8 +239,11 @@ public class IsTestleri : Oyun
     {
         Baslat(6, true);
         Bul("Gamecontrol").GetComponent<Gameover>().Oyunbitir();
-        Komut("wait 1.5", "tap Restart");
+        Komut("wait 1.5", "back");
+        Assert.Equal(30, Bul("Geritablo").transform.position.y);
+        Komut("tap Restart");
         Assert.Equal("LEVEL: 6", Yazi("Level"));
+        Assert.NotNull(Bul("Gamecontrol").GetComponent<Topolustur>());
         Bul("Gamecontrol").GetComponent<Gameover>().Oyunbitir();
         Komut("wait 1.5", "tap Scoremenu");
         Assert.Equal("Anamenu", Host.Scene);

@@ -57,11 +57,11 @@ public abstract class Oyun : IDisposable
     // The level's objects from the top down, waiting until the first is on screen.
     protected static GameObject Ilkcisim()
     {
-        while (Cisimler.Max(c => c.transform.position.y) < -3)
+        for (int i = 0; i < 40 && Cisimler.Length > 0 && Cisimler.Max(c => c.transform.position.y) < -3; i++)
         {
             Komut("wait 0.5");
         }
-        return Cisimler.OrderByDescending(c => c.transform.position.y).First();
+        return Cisimler.OrderByDescending(c => c.transform.position.y).FirstOrDefault();
     }
 
     // Balls drop at x while held: white on odd presses, red on even ones.
