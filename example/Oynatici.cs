@@ -5,7 +5,7 @@ using UnityEngine;
 // The player's frames and typed touches: 60 frames to a second of game time.
 public static class Oynatici
 {
-    static string sonsahne;
+    static int yuklenen;
     static Vector3 dokunma;
 
     public static void Baslat()
@@ -14,7 +14,7 @@ public static class Oynatici
         Host.SetScreen(1080, 1920);
         Host.QuitRequested = false;
         Time.timeScale = 1;
-        sonsahne = null;
+        yuklenen = Host.SceneLoads;
         UnityEngine.SceneManagement.SceneManager.LoadScene("Anamenu");
         Kare(false, false);
     }
@@ -81,10 +81,10 @@ public static class Oynatici
     {
         Host.SetInput(basili, dokunma, geri);
         Host.Frame();
-        if (Host.Scene != sonsahne)
+        if (Host.SceneLoads != yuklenen)
         {
-            sonsahne = Host.Scene;
-            Console.WriteLine("scene: " + sonsahne);
+            yuklenen = Host.SceneLoads;
+            Console.WriteLine("scene: " + Host.Scene);
         }
     }
 

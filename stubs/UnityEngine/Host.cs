@@ -27,6 +27,9 @@ namespace UnityEngine
 
         public static string Scene { get; private set; }
 
+        // How many scenes have been loaded, the same one again too.
+        public static int SceneLoads { get; private set; }
+
         // Set by Application.Quit.
         public static bool QuitRequested;
 
@@ -119,6 +122,7 @@ namespace UnityEngine
             toDestroy.Clear();
             Physics2D.contacts.Clear();
             Scene = sceneToLoad;
+            SceneLoads++;
             sceneToLoad = null;
             scenes[Scene]();
             foreach (MonoBehaviour behaviour in Behaviours(null))
