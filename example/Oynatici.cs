@@ -5,6 +5,7 @@ using UnityEngine;
 // The player's frames and typed touches: 60 frames to a second of game time.
 public static class Oynatici
 {
+    public const string Komutlar = "commands: tap NAME, hold X SECONDS, back, wait SECONDS, show, quit";
     static int yuklenen;
     static Vector3 dokunma;
 
@@ -48,7 +49,7 @@ public static class Oynatici
                 Goster();
                 break;
             default:
-                Console.WriteLine("commands: tap NAME, hold X SECONDS, back, wait SECONDS, show, quit");
+                Console.WriteLine(Komutlar);
                 break;
         }
     }

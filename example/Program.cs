@@ -3,7 +3,7 @@ using UnityEngine;
 
 // Starts Color Balls as the Unity player would: loads Anamenu and takes one command a line.
 Oynatici.Baslat();
-Console.WriteLine("commands: tap NAME, hold X SECONDS, back, wait SECONDS, show, quit");
+Console.WriteLine(Oynatici.Komutlar);
 string satir;
 while (!Host.QuitRequested && (satir = Console.ReadLine()) != null && satir.Trim() != "quit")
 {

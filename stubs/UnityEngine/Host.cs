@@ -3,6 +3,7 @@
 // out of the scene, and runs frames of 1/60 s: Start, physics, Update, invokes, then destroys and scene loads.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -66,7 +67,7 @@ namespace UnityEngine
         {
             Time.deltaTime = FrameTime * Time.timeScale;
             Time.time += Time.deltaTime;
-            foreach (MonoBehaviour behaviour in Behaviours(null))
+            foreach (MonoBehaviour behaviour in Behaviours())
             {
                 StartIfDue(behaviour);
             }
@@ -74,7 +75,7 @@ namespace UnityEngine
             {
                 Physics2D.Simulate(Time.deltaTime);
             }
-            foreach (MonoBehaviour behaviour in Behaviours(null))
+            foreach (MonoBehaviour behaviour in Behaviours())
             {
                 if (behaviour.started && behaviour.Running)
                 {
@@ -85,7 +86,8 @@ namespace UnityEngine
             {
                 while (invokes.Contains(invocation) && invocation.time <= Time.time)
                 {
-                    if (invocation.repeat > 0)
+                    // A repeating invoke stays until cancelled or its behaviour is destroyed.
+                    if (invocation.repeat > 0 && !invocation.behaviour.destroyed)
                     {
                         invocation.time += invocation.repeat;
                     }
@@ -125,14 +127,14 @@ namespace UnityEngine
             SceneLoads++;
             sceneToLoad = null;
             scenes[Scene]();
-            foreach (MonoBehaviour behaviour in Behaviours(null))
+            foreach (MonoBehaviour behaviour in Behaviours())
             {
                 if (behaviour.gameObject.activeInHierarchy)
                 {
                     Send(behaviour, "Awake");
                 }
             }
-            foreach (MonoBehaviour behaviour in Behaviours(null))
+            foreach (MonoBehaviour behaviour in Behaviours())
             {
                 StartIfDue(behaviour);
             }
@@ -178,27 +180,15 @@ namespace UnityEngine
             else if (target is Component component)
             {
                 component.gameObject.components.Remove(component);
-                invokes.RemoveAll(i => i.behaviour == (object)component);
             }
             target.destroyed = true;
         }
 
-        // The behaviours of one object and its children, or of the whole scene where o is null.
-        internal static List<MonoBehaviour> Behaviours(GameObject o, bool children = true)
-        {
-            var found = new List<MonoBehaviour>();
-            foreach (GameObject each in o is null ? objects.ToArray() : new[] { o })
-            {
-                found.AddRange(each.components.FindAll(c => c is MonoBehaviour).ConvertAll(c => (MonoBehaviour)c));
-                if (!(o is null) && children)
-                {
-                    each.transform.children.ForEach(child => found.AddRange(Behaviours(child.gameObject)));
-                }
-            }
-            return found;
-        }
+        // The scene's behaviours, taken before any of them runs.
+        static List<MonoBehaviour> Behaviours() => objects.SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
 
-        // Messages are found by name, private ones too; an exception is printed, as Unity's console would.
+        // Messages are found by name, private ones too; only the contact messages take an argument. An exception
+        // is printed, as Unity's console would.
         internal static void Send(MonoBehaviour behaviour, string message, object argument = null)
         {
             if (behaviour.destroyed)
@@ -212,7 +202,7 @@ namespace UnityEngine
             }
             try
             {
-                method?.Invoke(behaviour, method.GetParameters().Length == 0 ? null : new[] { argument });
+                method?.Invoke(behaviour, argument is null ? null : new[] { argument });
             }
             catch (TargetInvocationException e)
             {

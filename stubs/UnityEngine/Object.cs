@@ -1,5 +1,6 @@
 // Stand-in for Unity's UnityEngine.Object: not the engine, only what the game's scripts call.
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -37,7 +38,7 @@ namespace UnityEngine
                 }
             }
             Host.AddToScene(copy);
-            foreach (MonoBehaviour behaviour in Host.Behaviours(copy))
+            foreach (MonoBehaviour behaviour in copies.Values.OfType<MonoBehaviour>())
             {
                 if (behaviour.gameObject.activeInHierarchy)
                 {

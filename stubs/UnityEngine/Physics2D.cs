@@ -3,6 +3,7 @@
 // each other without bouncing; overlaps that begin and end send the collision and trigger messages.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -141,7 +142,7 @@ namespace UnityEngine
         static void Tell(Collider2D to, Collider2D other, string message)
         {
             object argument = message == "OnCollisionEnter2D" ? new Collision2D { gameObject = other.gameObject, collider = other } : other;
-            foreach (MonoBehaviour behaviour in Host.Behaviours(to.gameObject, false))
+            foreach (MonoBehaviour behaviour in to.gameObject.components.OfType<MonoBehaviour>().ToArray())
             {
                 Host.Send(behaviour, message, argument);
             }
