@@ -23,6 +23,10 @@ public class Gameover : MonoBehaviour {
 
     public void Oyunbitir()
     {
+        if (usttemasgameover)
+        {
+            return;
+        }
         usttemasgameover = true;
         PlayerPrefs.SetInt("Scoretut", 0);
         Sesoynat.GetComponent<Sesoynat>().Yanma();

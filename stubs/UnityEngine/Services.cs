@@ -1,4 +1,4 @@
-// Stand-in for Unity's Screen, Input, Time, Random, PlayerPrefs and Application: not the engine, only what the
+// Stand-in for Unity's Screen, Input, Time, Random, Mathf, PlayerPrefs and Application: not the engine, only what the
 // game's scripts call. Input is what the host sets for a frame; PlayerPrefs are kept in a file beside the program.
 using System;
 using System.Collections.Generic;
@@ -51,6 +51,11 @@ namespace UnityEngine
         public static int Range(int min, int max) => min + (int)(source.NextDouble() * (max - min));
 
         public static float Range(float min, float max) => min + (float)source.NextDouble() * (max - min);
+    }
+
+    public static class Mathf
+    {
+        public static int Max(int a, int b) => Math.Max(a, b);
     }
 
     public static class PlayerPrefs

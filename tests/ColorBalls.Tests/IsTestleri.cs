@@ -37,6 +37,10 @@ public class IsTestleri : Oyun
     [Fact]
     public void Is04_LevelPanelStepsAndHides()
     {
+        Baslat();
+        Assert.Equal("Level: 1", Yazi("Level"));
+        Komut("tap Azalt1");
+        Assert.Equal(1, PlayerPrefs.GetInt("Level"));
         Baslat(10);
         foreach (var (buton, level) in new[] { ("Artir50", 60), ("Artir5", 65), ("Artir1", 66), ("Azalt50", 16), ("Azalt5", 11), ("Azalt1", 10) })
         {
@@ -232,6 +236,15 @@ public class IsTestleri : Oyun
         float y = Cisimler[0].transform.position.y;
         Komut("wait 1");
         Assert.Equal(y, Cisimler[0].transform.position.y);
+        // A group's parts reach the line together: the game still ends once.
+        int bas = cikti.ToString().Length;
+        Baslat(6, true);
+        for (int i = 0; i < 60 && Bul("Restart") == null; i++)
+        {
+            Komut("wait 1");
+        }
+        Assert.Single(cikti.ToString().Substring(bas).Split('\n'), s => s.StartsWith("ad:"));
+        Assert.Single(Host.Objects, o => o.name == "Tabloarka(Clone)");
     }
 
     [Fact]

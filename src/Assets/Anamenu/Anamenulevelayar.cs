@@ -7,7 +7,7 @@ public class Anamenulevelayar : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
         leveltext = transform.Find("Level").gameObject;
-        level = PlayerPrefs.GetInt("Level");
+        level = PlayerPrefs.GetInt("Level", 1);
         leveltext.GetComponent<TextMesh>().text = "Level: " + level.ToString();
     }
 
@@ -48,19 +48,19 @@ public class Anamenulevelayar : MonoBehaviour {
 
             else if (butonkontrol.collider != null && butonkontrol.collider.gameObject.name == "Azalt50")
             {
-                level -= 50;
+                level = Mathf.Max(level - 50, 1);
                 PlayerPrefs.SetInt("Level", level);
                 leveltext.GetComponent<TextMesh>().text = "Level: " + level.ToString();
             }
             else if (butonkontrol.collider != null && butonkontrol.collider.gameObject.name == "Azalt5")
             {
-                level -= 5;
+                level = Mathf.Max(level - 5, 1);
                 PlayerPrefs.SetInt("Level", level);
                 leveltext.GetComponent<TextMesh>().text = "Level: " + level.ToString();
             }
             else if (butonkontrol.collider != null && butonkontrol.collider.gameObject.name == "Azalt1")
             {
-                level -= 1;
+                level = Mathf.Max(level - 1, 1);
                 PlayerPrefs.SetInt("Level", level);
                 leveltext.GetComponent<TextMesh>().text = "Level: " + level.ToString();
             }
