@@ -17,7 +17,7 @@ public class Cubuktemas : MonoBehaviour
     {
         /*cisimdeger degeri çubuk ve dönen çubuk taglarına------------------------------------------------------------*/
         tek = true;
-        Cubukboyut = (Vector2)gameObject.transform.localScale;
+        Cubukboyut = gameObject.transform.localScale;
         gamecontrol = GameObject.FindGameObjectWithTag("Gamecontrol");
         cisimdeger = gamecontrol.GetComponent<Cisimolustur>().Cubukzorluk;
       

@@ -19,7 +19,7 @@ public class Dairegiris : MonoBehaviour
         tek = true;
         gamecontrol = GameObject.FindGameObjectWithTag("Gamecontrol");
         girentoplar = transform.parent.gameObject.transform.Find("girentoplar");
-        Daireboyut = (Vector2)transform.parent.gameObject.transform.localScale;
+        Daireboyut = transform.parent.gameObject.transform.localScale;
         Tophepsi = GameObject.FindGameObjectWithTag("Tophepsi");
     }
     private void OnTriggerEnter2D(Collider2D other)

@@ -17,7 +17,7 @@ public class Dairemerkeztemas : MonoBehaviour
     {
         /*daire merkezi taglarına cisimdeger degeri-------------------------------------------------------*/
         tek = true;
-        Daireboyut = (Vector2)transform.parent.gameObject.transform.localScale;
+        Daireboyut = transform.parent.gameObject.transform.localScale;
         gamecontrol = GameObject.FindGameObjectWithTag("Gamecontrol");
         cisimdeger = gamecontrol.GetComponent<Cisimolustur>().Merkeznoktazorluk;
         buykucdeger = 1f/ cisimdeger /5;

@@ -17,7 +17,7 @@ public class Donencubuktemas : MonoBehaviour
     {
         /*cisimdeger degeri çubuk ve dönen çubuk taglarına------------------------------------------------------------*/
         tek = true;
-        Donencubukboyut = (Vector2)gameObject.transform.localScale;
+        Donencubukboyut = gameObject.transform.localScale;
         gamecontrol = GameObject.FindGameObjectWithTag("Gamecontrol");
         cisimdeger = gamecontrol.GetComponent<Cisimolustur>().Donencubukzorluk;
         cisimilkdeger = cisimdeger;

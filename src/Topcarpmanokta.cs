@@ -17,7 +17,7 @@ public class Topcarpmanokta : MonoBehaviour
     {
         /*topcarpmanokta taglarına cisimdeger--------------------------------------------------------*/
         tek = true;
-        Daireboyut = (Vector2)gameObject.transform.localScale;
+        Daireboyut = gameObject.transform.localScale;
         gamecontrol = GameObject.FindGameObjectWithTag("Gamecontrol");
         cisimdeger = gamecontrol.GetComponent<Cisimolustur>().Noktazorluk;
         cisimilkdeger = cisimdeger;

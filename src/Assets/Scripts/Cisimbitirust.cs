@@ -38,7 +38,7 @@ public class Cisimbitirust : MonoBehaviour
             }
             else if (other.transform.parent.gameObject.name == "Cokludonencubuk(Clone)")
             {
-                other.transform.parent.GetComponent<Dondur>().enabled = false; ;
+                other.transform.parent.GetComponent<Dondur>().enabled = false;
                 other.GetComponent<Dondur>().enabled = false;
             }
             gamecontrol.GetComponent<Gameover>().Oyunbitir();
@@ -51,7 +51,7 @@ public class Cisimbitirust : MonoBehaviour
             }
             else if (other.transform.parent.gameObject.name == "Cokludonencubuk(Clone)")
             {
-                other.transform.parent.GetComponent<Dondur>().enabled = false; ;
+                other.transform.parent.GetComponent<Dondur>().enabled = false;
                 other.GetComponent<Dondur>().enabled = false;
             }
             gamecontrol.GetComponent<Gameover>().Oyunbitir();
