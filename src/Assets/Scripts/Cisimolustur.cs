@@ -131,7 +131,7 @@ public class Cisimolustur : MonoBehaviour
             Noktaobje = Instantiate(noktakirmizi, new Vector2(kameradeger, ((kamera.y * -1) + 0.400f)), Quaternion.identity);
             Noktaobje.transform.parent = Cisimhepsi.gameObject.transform;
         }
-        if ((kamera.x - (kameradeger + 1.800)) >= 1.100000023841858)
+        if ((kamera.x - (kameradeger + 1.800f)) >= 1.100f)
         {
             kameradeger = Random.Range((kameradeger + 1.800f), (kamera.x - 1.100f));
             if (Random.Range(1, 3) == 1)
