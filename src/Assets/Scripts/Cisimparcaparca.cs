@@ -7,7 +7,7 @@ public class Cisimparcaparca : MonoBehaviour
     {
         parcaartir = 15;
         childs = new GameObject[transform.childCount];
-        for (int i = 15; i < childs.Length; i++)
+        for (int i = parcaartir; i < childs.Length; i++)
         {
             childs[i] = transform.GetChild(i).gameObject;
             childs[i].gameObject.SetActive(false);
