@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// One short test for each job of the game, numbered as in jobs.md.
+// One short test for each thing the game offers a player.
 public class IsTestleri : Oyun
 {
     [Fact]

@@ -3,7 +3,7 @@ using System.Text.RegularExpressions;
 using UnityEngine;
 using Xunit;
 
-// The rules that the jobs rest on.
+// The rules that the game rests on.
 public class KuralTestleri : Oyun
 {
     [Fact]
