@@ -218,11 +218,16 @@ public class IsTestleri : Oyun
     {
         PlayerPrefs.SetInt("Scoretut", 9);
         PlayerPrefs.SetInt("Highscore", 100);
-        Baslat(1, true);
-        for (int i = 0; i < 60 && Bul("Restart") == null; i++)
+        // The objects rise until one reaches the top line and the score table offers Restart.
+        void Oyunbitene()
         {
-            Komut("wait 1");
+            for (int i = 0; i < 60 && Bul("Restart") == null; i++)
+            {
+                Komut("wait 1");
+            }
         }
+        Baslat(1, true);
+        Oyunbitene();
         string yazilan = cikti.ToString();
         Assert.Contains("sound: yanma", yazilan);
         Assert.Contains("ad: interstitial shown", yazilan);
@@ -239,10 +244,7 @@ public class IsTestleri : Oyun
         // A group's parts reach the line together: the game still ends once.
         int bas = cikti.ToString().Length;
         Baslat(6, true);
-        for (int i = 0; i < 60 && Bul("Restart") == null; i++)
-        {
-            Komut("wait 1");
-        }
+        Oyunbitene();
         Assert.Single(cikti.ToString().Substring(bas).Split('\n'), s => s.StartsWith("ad:"));
         Assert.Single(Host.Objects, o => o.name == "Tabloarka(Clone)");
     }
