@@ -28,7 +28,7 @@ public static class Oynatici
             case "tap" when parca.Length == 2:
                 Dokun(parca[1]);
                 break;
-            case "hold" when parca.Length == 3:
+            case "hold" when parca.Length == 3 && Sayimi(parca[1]) && Sayimi(parca[2]):
                 dokunma = Camera.main.WorldToScreenPoint(new Vector3(Sayi(parca[1]), 0, 0));
                 for (int i = 0; i < Kareler(parca[2]); i++)
                 {
@@ -39,7 +39,7 @@ public static class Oynatici
             case "back":
                 Kare(false, true);
                 break;
-            case "wait" when parca.Length == 2:
+            case "wait" when parca.Length == 2 && Sayimi(parca[1]):
                 for (int i = 0; i < Kareler(parca[1]); i++)
                 {
                     Kare(false, false);
@@ -90,6 +90,8 @@ public static class Oynatici
     }
 
     static float Sayi(string metin) => float.Parse(metin, CultureInfo.InvariantCulture);
+
+    static bool Sayimi(string metin) => float.TryParse(metin, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _);
 
     static int Kareler(string saniye) => Math.Max(1, (int)Math.Round(Sayi(saniye) * 60));
 }

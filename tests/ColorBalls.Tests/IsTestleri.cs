@@ -100,6 +100,9 @@ public class IsTestleri : Oyun
         Assert.NotEmpty(GameObject.FindGameObjectsWithTag("Topkirmizi"));
         Komut("wait 3");
         Assert.Equal(0, GameObject.FindGameObjectWithTag("Tophepsi").transform.childCount);
+        Komut("hold two 1", "wait one");
+        Assert.Equal(0, GameObject.FindGameObjectWithTag("Tophepsi").transform.childCount);
+        Assert.Equal(2, cikti.ToString().Split(Oynatici.Komutlar).Length - 1);
     }
 
     [Fact]
